@@ -33,5 +33,12 @@ namespace NordaRa
             ManagedDeps d = new ManagedDeps("ManagedDeps");
             AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(d.Resolve);
         }
+
+        // Loads <depsDir>\<name>.dll; null when it is missing, so the load fails as without the handler.
+        private Assembly Resolve(object sender, ResolveEventArgs args)
+        {
+            string path = depsDir_ + AssemblyName(args.Name) + ".dll";
+            return File.Exists(path) ? Assembly.LoadFrom(path) : null;
+        }
     }
 }
