@@ -17,7 +17,7 @@ internal sealed class LannorelResourceManager : System.Resources.ResourceManager
 
     public sealed override string GetString(string name, System.Globalization.CultureInfo culture)
     {
-        string ov = Module1.ap(name);
+        string ov = Module1.OverrideText(name);
         // A null or empty override counts as absent, so an override cannot blank out a resource
         // string.
         if (!string.IsNullOrEmpty(ov))

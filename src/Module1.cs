@@ -6,7 +6,7 @@ using System.Resources;
 internal static class Module1
 {
     // The override text for a resource name from the config file's appSettings; null when it has none.
-    public static string ap(string name)
+    public static string OverrideText(string name)
     {
         return ConfigurationManager.AppSettings[name];
     }
