@@ -14,8 +14,8 @@ namespace NordaRa
         private static string AssemblyName(string assemblyIdentity)
         {
             // With no comma the whole identity is the simple name.
-            int num = assemblyIdentity.IndexOf(',');
-            int len = (num < 0) ? assemblyIdentity.Length : num;
+            int comma = assemblyIdentity.IndexOf(',');
+            int len = (comma < 0) ? assemblyIdentity.Length : comma;
             return assemblyIdentity.Substring(0, len);
         }
 
