@@ -22,11 +22,8 @@ internal sealed class LannorelResourceManager : System.Resources.ResourceManager
         // string.
         if (!string.IsNullOrEmpty(ov))
         {
-            System.GC.KeepAlive(this);
             return ov;
         }
-        string rv = m_inner.GetString(name, culture);
-        System.GC.KeepAlive(this);
-        return rv;
+        return m_inner.GetString(name, culture);
     }
 }
